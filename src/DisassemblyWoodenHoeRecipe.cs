@@ -1,0 +1,50 @@
+using Eco.Core.Items;
+using Eco.Gameplay.Blocks;
+using Eco.Gameplay.Components;
+using Eco.Gameplay.DynamicValues;
+using Eco.Gameplay.Items;
+using Eco.Gameplay.Modules;
+using Eco.Gameplay.Objects;
+using Eco.Gameplay.Players;
+using Eco.Gameplay.Property;
+using Eco.Gameplay.Skills;
+using Eco.Gameplay.Systems.Tooltip;
+using Eco.Mods.TechTree;
+using Eco.Shared;
+using Eco.Shared.Items;
+using Eco.Shared.Localization;
+using Eco.Shared.Math;
+using Eco.Shared.Serialization;
+using Eco.Simulation.Types;
+using Eco.World;
+using Eco.World.Blocks;
+
+namespace Eco.Mods.TechTree
+{
+    /// <summary>
+    /// Needs Disassembling at level 1 to break a wooden hoe down.
+    /// </summary>
+    [RequiresSkill(typeof(DisassemblingSkill), 1)]
+    public class DisassemblyWoodenHoeRecipe : Recipe
+    {
+        public DisassemblyWoodenHoeRecipe()
+        {
+            // One wooden hoe returns 2 logs, twice what a stone tool gives.
+            this.Products = new CraftingElement[]
+            {
+                new CraftingElement<LogItem>(2)
+            };
+            this.Ingredients = new CraftingElement[]
+            {
+                new CraftingElement<WoodenHoeItem>(1)
+            };
+
+            // About nine seconds per tool (0.15 × 60), like every tool recipe here.
+            this.CraftMinutes = new ConstantValue(0.15f);
+
+            this.Initialize(Localizer.DoStr("Dimanstle Wooden Hoe"), typeof(DisassemblyWoodenHoeRecipe));
+            // Available only at the disassembly table.
+            CraftingComponent.AddRecipe(typeof(DisassemblyTableObject), this);
+        }
+    }
+}
