@@ -25,6 +25,7 @@ namespace Eco.Mods.TechTree
     using Eco.World;
     using Eco.World.Blocks;
     using Eco.Gameplay.Property;
+    using Eco.Gameplay.Skills;
 
     /// <summary>
     /// The table only works placed on solid ground inside an enclosed room of at least 40 volume
