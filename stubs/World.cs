@@ -133,6 +133,11 @@ namespace Eco.Gameplay.Objects
         public IEnumerable<WorldObject> Objects => this.cells.Values.Distinct();
 
         /// <summary>
+        /// The object that fills the cell, or null.
+        /// </summary>
+        public WorldObject At(Vector3i cell) => this.cells.GetValueOrDefault(cell);
+
+        /// <summary>
         /// Places the object of a WorldObjectItem from the player's inventory; the item leaves the inventory.
         /// </summary>
         public Result Place(User user, Type itemType, Vector3i position, Room room)
@@ -185,7 +190,8 @@ namespace Eco.Gameplay.Objects
         /// </summary>
         public Result PickUp(User user, Vector3i cell)
         {
-            if (!this.cells.TryGetValue(cell, out WorldObject picked))
+            WorldObject picked = this.At(cell);
+            if (picked == null)
             {
                 return Result.Fail($"nothing stands at {cell}");
             }
