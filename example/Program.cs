@@ -155,14 +155,14 @@ namespace Disassembly.Example
             /// <summary>
             /// Runs the action on the class named by the command's second word, or says that there is none such.
             /// </summary>
-            private string Named<T>(string[] words, bool modTypes, Func<Type, string> action) =>
-                this.FindType<T>(words[1], modTypes) is Type type ? action(type) : $"no {typeof(T).Name} is called {words[1]}";
+            private string Named<T>(string[] words, bool withMod, Func<Type, string> action) =>
+                this.FindType<T>(words[1], withMod) is Type type ? action(type) : $"no {typeof(T).Name} is called {words[1]}";
 
             /// <summary>
             /// The class of that name that derives from T, in the server's own content, or in the mod too.
             /// </summary>
-            private Type FindType<T>(string name, bool modTypes) =>
-                this.serverTypes.Concat(modTypes ? this.modTypes : Type.EmptyTypes)
+            private Type FindType<T>(string name, bool withMod) =>
+                this.serverTypes.Concat(withMod ? this.modTypes : Type.EmptyTypes)
                     .FirstOrDefault(type => type.Name == name && typeof(T).IsAssignableFrom(type) && !type.IsAbstract);
         }
     }

@@ -154,7 +154,7 @@ namespace Eco.Gameplay.Skills
 
             if (skill.Level >= skill.MaxLevel)
             {
-                return Result.Fail($"{skillType.Name} is at its top level, {skill.MaxLevel}");
+                return Result.Fail($"{skillType.Name} is at its top level");
             }
 
             int cost = skill.RequiredPoint;
