@@ -207,7 +207,7 @@ namespace Eco.Gameplay.Objects
 
         internal void Remove(WorldObject removed)
         {
-            foreach (Vector3i cell in this.cells.Where(entry => entry.Value == removed).Select(entry => entry.Key).ToList())
+            foreach (Vector3i cell in WorldObject.CellsAt(removed.GetType(), removed.Position))
             {
                 this.cells.Remove(cell);
             }
