@@ -58,7 +58,7 @@ namespace Eco.Mods.TechTree
         /// </summary>
         public DisassemblyTinyStockpileRecipe()
         {
-            // This recipe needs two small stockpiles to give back one spruce log. If the
+            // This recipe needs two tiny stockpiles to give back one spruce log. If the
             // ingredient count is lowered to 1, a single stockpile yields the same log, which
             // doubles the return per item.
             var recipe = new Recipe(
@@ -66,7 +66,7 @@ namespace Eco.Mods.TechTree
                 Localizer.DoStr("Dismantle Tiny Stockpile"),
                 new IngredientElement[]
                 {
-                new IngredientElement(typeof(SmallStockpileItem), 2),
+                new IngredientElement(typeof(TinyStockpileItem), 2),
                 },
                 new CraftingElement[]
                 {

@@ -217,9 +217,7 @@ namespace Eco.Mods.TechTree
             this.Initialize(Localizer.DoStr("Dismantle Gigot Sleeve Shirt"), typeof(DisassemblyGigotSleeveShirtRecipe));
             this.Recipes = new List<Recipe> { recipe };
             this.ExperienceOnCraft = 1;
-            // The third argument here is GigotSleeveShirtItem, while every other recipe passes its
-            // own recipe type.
-            this.LaborInCalories = CreateLaborInCaloriesValue(300, typeof(DisassemblingSkill), typeof(GigotSleeveShirtItem), this.UILink());
+            this.LaborInCalories = CreateLaborInCaloriesValue(300, typeof(DisassemblingSkill), typeof(DisassemblyGigotSleeveShirtRecipe), this.UILink());
             this.CraftMinutes = CreateCraftTimeValue(0.5f);
             this.Initialize(Localizer.DoStr("Dismantle Gigot Sleeve Shirt"), typeof(DisassemblyGigotSleeveShirtRecipe));
             CraftingComponent.AddRecipe(typeof(MelranorDisassemblyTableObject), this);

@@ -113,6 +113,8 @@ namespace Eco.Mods.TechTree
 
     public class TallBootsItem : Item { }
 
+    public class TinyStockpileItem : Item { }
+
     public class TorchItem : Item { }
 
     public class TorchStandItem : Item { }

@@ -70,6 +70,11 @@ namespace Disassembly.Tests
             Assert.True(CraftingComponent.Craft(this.user, table, Server.Family<DisassemblySoilSamplerRecipe>()).Success);
             Assert.Equal(1, this.user.Inventory.Count(typeof(SpruceLogItem)));
             Assert.Equal(120, this.user.LaborSpent);
+
+            // The tiny stockpile's family takes two tiny stockpiles.
+            this.Give(typeof(TinyStockpileItem), 2);
+            Assert.True(CraftingComponent.Craft(this.user, table, Server.Family<DisassemblyTinyStockpileRecipe>()).Success);
+            Assert.Equal(0, this.user.Inventory.Count(typeof(TinyStockpileItem)));
         }
 
         [Fact]
